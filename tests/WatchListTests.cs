@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Xunit;
-using ZalleDor;
 
 namespace ZalleDor.Tests
 {
